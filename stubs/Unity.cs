@@ -1,6 +1,5 @@
-// Stand-in for Unity and its Netcode; example/ plays the host.
+// Stand-in for Unity and its Netcode.
 using System.Collections.Generic;
-using System.Linq;
 
 namespace UnityEngine
 {
@@ -10,7 +9,7 @@ namespace UnityEngine
 
         public T GetComponent<T>()
         {
-            return Components.OfType<T>().FirstOrDefault();
+            return (T)Components.Find(c => c is T);
         }
     }
 }

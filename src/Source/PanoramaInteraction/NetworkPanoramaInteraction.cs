@@ -20,6 +20,7 @@ namespace VarwinPanoramaInteraction
             }
             else
             {
+                _targetBehaviour.SetLockOption = SetLockOption.Value;
                 SetLockOption.OnValueChanged += OnSetLockOptionChanged;
             }
         }
